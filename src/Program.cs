@@ -28,8 +28,7 @@ namespace DTRDriverSetup
                 // The INF path is built from the working directory, so the Drivers folder must sit
                 // under wherever the program is started. A false result is printed, and only
                 // exceptions are swallowed.
-                bool bb = SetupCopyOEMInf(Environment.CurrentDirectory + @"\Drivers\slabvcp.inf", null, 0x0, 0x0, null, 0, 0, null);
-                Console.WriteLine(bb);
+                Console.WriteLine(SetupCopyOEMInf(Environment.CurrentDirectory + @"\Drivers\slabvcp.inf", null, 0x0, 0x0, null, 0, 0, null));
             }
             catch { }
         }
